@@ -429,6 +429,7 @@ namespace BarcaWPP
             Entry_name6.Text = defaultname;
             Entry_name7.Text = defaultname;
             Entry_name8.Text = defaultname;
+            Entry_name9.Text = defaultname;
         }
     }
 }
