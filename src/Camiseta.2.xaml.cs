@@ -60,6 +60,14 @@ namespace BarcaWPP
 			//Preparo a impressão
 			switch (ano)
 			{
+				case 2024:
+					Entry_nro9.IsVisible = false;
+					Entry_name9.IsVisible = false;
+					Label_name9.IsVisible = true;
+					Label_nro9.IsVisible = true;
+					Label_name9.Text = Entry_name9.Text;
+					Label_nro9.Text = Entry_nro9.Text;
+					break;
 				case 2023:
 					Entry_nro.IsVisible = false;
 					Entry_name.IsVisible = false;
@@ -149,6 +157,14 @@ namespace BarcaWPP
 			//Reseta Tela
 			switch (ano)
 			{
+				case 2024:
+					Entry_nro9.IsVisible = true;
+					Entry_name9.IsVisible = true;
+					Label_name9.IsVisible = false;
+					Label_nro9.IsVisible = false;
+					Entry_name9.Text = defaultname;
+					Entry_nro9.Text = "10";
+					break;
 				case 2023:
 					Entry_nro.IsVisible = true;
 					Entry_name.IsVisible = true;
