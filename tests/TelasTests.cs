@@ -1,8 +1,10 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Threading.Tasks;
 using BarcaWPP;
 using Phone;
+using Plugin.Screenshot;
 using Xamarin.Forms;
 using Xunit;
 
@@ -12,14 +14,21 @@ using Xunit;
 namespace BarcaWPP.Tests
 {
     /// <summary>
-    /// Jobs 1 to 6: the app started on the stand-in phone, driven through the pages' own buttons.
+    /// The jobs of NOTES.md: the app started on the stand-in phone, driven through the pages' own
+    /// buttons.
     /// </summary>
     public class TelasTests
     {
+        // What the phone prints: its alerts, shares and gallery refreshes.
+        readonly StringWriter console = new StringWriter();
+
         public TelasTests()
         {
             // The phone's data and gallery folders go under a home of the test's own.
             Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory().FullName);
+            Environment.SetEnvironmentVariable("PHONE_OS_VERSION", null);
+            Environment.SetEnvironmentVariable("PHONE_STORAGE_PERMISSION", null);
+            Console.SetOut(console);
             CultureInfo.CurrentCulture = new CultureInfo("en-US");
             Telefone.Liga();
         }
@@ -143,6 +152,96 @@ namespace BarcaWPP.Tests
 
             Toca("BotaoHome");
             Assert.Equal(nome, Achar<Entry>("Entry_name6").Text);
+        }
+
+        [Fact]
+        public void Salvar_GuardaNaGaleriaOPapelDeParedeComONomeEONumeroDigitados()
+        {
+            Toca("s2025", "BotaoHome");
+            Telefone.Executa("type Entry_name9 PEDRI");
+            Telefone.Executa("type Entry_nro9 8");
+            Toca("Btn_Save");
+
+            string imagem = File.ReadAllText(Assert.Single(Directory.GetFiles(Tela.Galeria, "screenshot_*")));
+            Assert.Contains("label Label_name9 \"PEDRI\"", imagem);
+            Assert.Contains("label Label_nro9 \"8\"", imagem);
+            Assert.DoesNotContain("entry", imagem);
+            Assert.DoesNotContain("button", imagem);
+            Assert.Contains("Wallpaper saved to gallery successfully.", console.ToString());
+            Assert.True(Achar<Button>("Btn_Share").IsVisible);
+            Assert.True(Achar<Button>("Btn_Voltar").IsVisible);
+            Assert.False(Achar<Button>("Btn_Save").IsVisible);
+        }
+
+        [Fact]
+        public void SalvarAbaixoDaVersao10_SalvaPeloServicoDeImagemComONomeDatado()
+        {
+            Environment.SetEnvironmentVariable("PHONE_OS_VERSION", "9.0");
+            Toca("s2020", "BotaoHome", "Btn_Save");
+
+            string imagem = Assert.Single(Directory.GetFiles(Tela.Galeria));
+            Assert.StartsWith("barca_wpp", Path.GetFileName(imagem));
+            Assert.Contains("label Label_name3 \"PUT YOUR NAME HERE\"", File.ReadAllText(imagem));
+        }
+
+        [Fact]
+        public void SalvarSemPermissao_NaoFazNada()
+        {
+            Environment.SetEnvironmentVariable("PHONE_STORAGE_PERMISSION", "denied");
+            Toca("s2025", "BotaoHome", "Btn_Save");
+
+            Assert.Empty(Directory.GetFiles(Tela.Galeria));
+            Assert.True(Achar<Entry>("Entry_name9").IsVisible);
+            Assert.True(Achar<Button>("Btn_Save").IsVisible);
+        }
+
+        [Fact]
+        public void Compartilhar_EnviaACapturaEApagaOArquivoTemporario()
+        {
+            Toca("s2025", "BotaoHome");
+            Telefone.Executa("type Entry_name9 PEDRI");
+            Toca("Btn_Save", "Btn_Share");
+
+            string temporario = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "temp_image.jpg");
+            Assert.Contains($"[share] {temporario} as image/jpeg", console.ToString());
+            Assert.False(File.Exists(temporario));
+            Assert.Contains("label Label_name9 \"PEDRI\"", File.ReadAllText(Path.Combine(Tela.Galeria, "..", "Shared", "temp_image.jpg")));
+            Assert.Equal("PUT YOUR NAME HERE", Achar<Entry>("Entry_name9").Text);
+            Assert.True(Achar<Entry>("Entry_name9").IsVisible);
+            Assert.False(Achar<Button>("Btn_Share").IsVisible);
+        }
+
+        [Fact]
+        public void CamisetaVoltar_AbreOMenuDaTemporada()
+        {
+            Toca("s2025", "BotaoVisitante", "Btn_Save", "Btn_Voltar");
+
+            Assert.IsType<Menu>(Pagina);
+            Assert.Equal(Color.FromHex("#CB2438"), Achar<Button>("BotaoVisitante").TextColor);
+        }
+
+        class ImagensQueFalham : IImageService
+        {
+            public Task<byte[]> CaptureScreenshotAsync() => throw new IOException("no screen");
+            public Task ShareImage(string filePath, string contentType) => throw new IOException();
+            public Task SaveImageToGallery(byte[] imageBytes, string fileName) => throw new IOException();
+            public Task AtualizaGaleria() => throw new IOException();
+        }
+
+        [Fact]
+        public void CapturaQueFalha_MostraOErroEUmNovoMenu()
+        {
+            Environment.SetEnvironmentVariable("PHONE_OS_VERSION", "9.0");
+            Toca("s2025", "BotaoHome", "Btn_Save");
+            DependencyService.Register<IImageService, ImagensQueFalham>();
+
+            Toca("Btn_Share");
+            Assert.IsType<Menu>(Pagina);
+            Assert.Contains("[alert] Error:", console.ToString());
+
+            Toca("BotaoHome", "Btn_Save");
+            Assert.IsType<Menu>(Pagina);
+            Assert.Equal(2, console.ToString().Split("[alert] Error:").Length - 1);
         }
     }
 }
