@@ -17,21 +17,24 @@ namespace BarcaWPP.Tests
     /// The jobs of NOTES.md: the app started on the stand-in phone, driven through the pages' own
     /// buttons.
     /// </summary>
-    public class TelasTests
+    public class TelasTests : IDisposable
     {
         // What the phone prints: its alerts, shares and gallery refreshes.
         readonly StringWriter console = new StringWriter();
+        readonly string home = Directory.CreateTempSubdirectory().FullName;
 
         public TelasTests()
         {
             // The phone's data and gallery folders go under a home of the test's own.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory().FullName);
+            Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("PHONE_OS_VERSION", null);
             Environment.SetEnvironmentVariable("PHONE_STORAGE_PERMISSION", null);
             Console.SetOut(console);
             CultureInfo.CurrentCulture = new CultureInfo("en-US");
             Telefone.Liga();
         }
+
+        public void Dispose() => Directory.Delete(home, true);
 
         static Page Pagina => Application.Current.MainPage;
 
