@@ -70,7 +70,8 @@ namespace Phone
             string linha;
             while ((linha = Console.ReadLine()) != null)
             {
-                Console.WriteLine("> " + linha);
+                if (Console.IsInputRedirected)
+                    Console.WriteLine("> " + linha);
                 Executa(linha);
                 Console.Write(Tela.Texto(Application.Current.MainPage));
             }
