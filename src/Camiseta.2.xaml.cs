@@ -314,7 +314,7 @@ namespace BarcaWPP
 						byte[] screenshotBytes = await imageService.CaptureScreenshotAsync();
 
 						// Nome do arquivo para salvar na galeria
-						string fileName = "barca_wpp" + DateTime.UtcNow.Date.ToString() + ".jpg";
+						string fileName = "barca_wpp" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmssfff") + ".jpg";
 						await imageService.SaveImageToGallery(screenshotBytes, fileName);
 					}
                     else

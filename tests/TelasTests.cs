@@ -183,8 +183,12 @@ namespace BarcaWPP.Tests
             Toca("s2020", "BotaoHome", "Btn_Save");
 
             string imagem = Assert.Single(Directory.GetFiles(Tela.Galeria));
-            Assert.StartsWith("barca_wpp", Path.GetFileName(imagem));
+            Assert.Matches(@"^barca_wpp\d{8}_\d{9}\.jpg$", Path.GetFileName(imagem));
             Assert.Contains("label Label_name3 \"PUT YOUR NAME HERE\"", File.ReadAllText(imagem));
+
+            // A second save on the same day keeps the first picture.
+            Toca("Btn_Voltar", "BotaoHome", "Btn_Save");
+            Assert.Equal(2, Directory.GetFiles(Tela.Galeria).Length);
         }
 
         [Fact]

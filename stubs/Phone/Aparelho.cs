@@ -22,12 +22,11 @@ namespace Phone
         public Task<byte[]> CaptureScreenshotAsync() => Task.FromResult(Tela.Captura());
 
         /// <summary>
-        /// The gallery keeps the name as the picture's title, with the characters that a file name
-        /// can't hold replaced.
+        /// The gallery keeps the picture under the given file name.
         /// </summary>
         public Task SaveImageToGallery(byte[] imageBytes, string fileName)
         {
-            File.WriteAllBytes(Path.Combine(Tela.Galeria, fileName.Replace('/', '-').Replace(':', '-')), imageBytes);
+            File.WriteAllBytes(Path.Combine(Tela.Galeria, fileName), imageBytes);
             return Task.CompletedTask;
         }
 
