@@ -36,7 +36,7 @@ namespace BarcaWPP
             else if (culture == "ES")
             {
                 lbl_descricao.Text = "Crea fondos de pantalla personalizados con tu nombre y número en la playera del Barcelona!";
-                btnClassicos.Text = "Modelos Clássicos";
+                btnClassicos.Text = "Modelos Clásicos";
             }
             else
             {

@@ -139,7 +139,7 @@ namespace BarcaWPP.Tests
 
         [Theory]
         [InlineData("en-GB", "Classic Models", "Back", "Home", "PUT YOUR NAME HERE")]
-        [InlineData("es-MX", "Modelos Clássicos", "Volver", "Local", "INTRODUZCA SU NOMBRE AQUI")]
+        [InlineData("es-MX", "Modelos Clásicos", "Volver", "Local", "INTRODUZCA SU NOMBRE AQUI")]
         [InlineData("pt-BR", "Modelos Clássicos", "Voltar", "Tradicional", "DIGITE SEU NOME AQUI")]
         public void Telas_FalamOIdiomaDoTelefone(string cultura, string classicos, string voltar, string home, string nome)
         {
