@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.Essentials;
-using PluginScreenshot = Plugin.Screenshot.CrossScreenshot;
  
 
 namespace BarcaWPP
