@@ -14,7 +14,7 @@ using Xunit;
 namespace BarcaWPP.Tests
 {
     /// <summary>
-    /// The jobs of NOTES.md: the app started on the stand-in phone, driven through the pages' own
+    /// The app's jobs: the app started on the stand-in phone, driven through the pages' own
     /// buttons.
     /// </summary>
     public class TelasTests : IDisposable
